@@ -1,0 +1,184 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using PTM_Terminal;
+using Xunit;
+
+namespace PTM_Tests
+{
+    /// <summary>
+    /// Each job as the operator runs it: the main window connected to the stand-in, its buttons
+    /// opening the windows with the one API that it hands them.
+    /// </summary>
+    public class FormTests
+    {
+        private static MainWindow Connect(StandIn standIn)
+        {
+            MainWindow main = new MainWindow();
+            main.Show();
+            Ui.Find<ComboBox>(main, "portNameBox").Text = standIn.Port;
+            Ui.Click(main, "connectButton");
+            Ui.WaitFor(() => Points(main).Items.Count == standIn.Sensor.CountPoints);
+            return main;
+        }
+
+        private static ListView Points(Control form)
+        {
+            return Ui.Find<ListView>(form, "listViewPoints");
+        }
+
+        private static string Temperature(MainWindow main, int number)
+        {
+            return Points(main).Items[number - 1].SubItems[1].Text;
+        }
+
+        [Fact]
+        public void MainWindowShowsThePointsAndALostSensorClosesTheOpenWindow()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainWindow main = Connect(standIn))
+            {
+                Assert.Equal("20,00°C", Temperature(main, 1));
+                Assert.Equal("21,75°C", Temperature(main, 8));
+                standIn.Sensor.Heat(2);
+                Ui.WaitFor(() => Temperature(main, 2) == "25,25°C");
+
+                Ui.OnModal<TempForm>(main, "tempFormButton", form => standIn.Sensor.Stop());
+                Assert.Equal("Нет связи с датчиком", Ui.Find<Label>(main, "statusLabel").Text);
+                Assert.False(Ui.Find<Button>(main, "tempFormButton").Enabled);
+            }
+        }
+
+        [Fact]
+        public void SensorConnectMovesTheLinkToANewSlaveIDAndSpeed()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainWindow main = Connect(standIn))
+            {
+                Ui.OnModal<SensorConnect>(main, "sensorConnectButton", form =>
+                {
+                    Ui.Find<TextBox>(form, "slaveIDBox").Text = "5";
+                    Ui.Find<ComboBox>(form, "baudRateBox").SelectedItem = "9600";
+                    Ui.Click(form, "SaveButton1");
+                });
+                Assert.Equal(5, standIn.Sensor.SlaveID);
+                Assert.Equal(9600u, standIn.Sensor.BaudRate);
+
+                standIn.Sensor.Heat(1);
+                Ui.WaitFor(() => Temperature(main, 1) == "25,00°C");
+                Assert.Equal("5", Ui.Find<TextBox>(main, "slaveIDBox").Text);
+                Assert.Equal("9600", Ui.Find<ComboBox>(main, "baudRateBox").Text);
+            }
+        }
+
+        [Fact]
+        public void TempFormWritesCountPollPeriodSpacingAndFactoryID()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainWindow main = Connect(standIn))
+            {
+                Ui.OnModal<TempForm>(main, "tempFormButton", form =>
+                {
+                    Ui.Find<TextBox>(form, "countPointsBox").Text = "10";
+                    Ui.Find<TextBox>(form, "pollPeriodBox").Text = "5";
+                    Ui.Find<TextBox>(form, "locatePointsBox").Text = "1.5";
+                    Ui.Find<TextBox>(form, "factoryIDBox").Text = "1234";
+                    Ui.Click(form, "saveButton1");
+                });
+                Assert.Equal(10, standIn.Sensor.CountPoints);
+                Assert.Equal(5, standIn.Sensor.PollPeriod);
+                Assert.Equal(1.5f, standIn.Sensor.LocatePoints);
+                Assert.Equal(1234, standIn.Sensor.FactoryID);
+                Ui.WaitFor(() => Points(main).Items.Count == 10);
+            }
+        }
+
+        [Fact]
+        public void DisplayFormWritesTheThreeParameters()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainWindow main = Connect(standIn))
+            {
+                Ui.OnModal<DisplayForm>(main, "displayFormButton", form =>
+                {
+                    Ui.Find<ComboBox>(form, "parameterComboBox1").SelectedIndex = 1;
+                    Ui.Find<ComboBox>(form, "parameterComboBox2").SelectedIndex = 3;
+                    Ui.Find<ComboBox>(form, "parameterComboBox3").SelectedIndex = 9;
+                    Ui.Click(form, "button1");
+                });
+                Assert.Equal(new ushort[] { 33, 2, 8 }, standIn.Sensor.Display);
+            }
+        }
+
+        [Fact]
+        public void CheckSequenceFormNumbersThePointsInTheOrderTheyWarm()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainWindow main = Connect(standIn))
+            {
+                Ui.OnModal<CheckSequenceForm>(main, "checkSequenceButton", form =>
+                {
+                    ListView rows = Ui.Find<ListView>(form, "listViewTmpPoints");
+                    standIn.Sensor.Heat(3);
+                    Ui.WaitFor(() => rows.Items[2].SubItems[2].Text == "1");
+                    standIn.Sensor.Heat(1);
+                    Ui.WaitFor(() => rows.Items[0].SubItems[2].Text == "2");
+                    Assert.Equal("", rows.Items[1].SubItems[2].Text);
+                    form.Close();
+                });
+            }
+        }
+
+        [Fact]
+        public void SpecialFunctionsCommandsReachTheSensorAndReconnect()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainWindow main = Connect(standIn))
+            {
+                Ui.Click(main, "specialFunctionsButton");
+                Form special = Application.OpenForms.OfType<SpecialFunctions>().Single();
+
+                Ui.Click(special, "restartButton");
+                Assert.Contains("перезагрузка", standIn.Log.ToString());
+                Ui.WaitFor(() => Ui.Find<Label>(main, "statusLabel").Text == "Связь с датчиком установлена");
+
+                standIn.Sensor.CountPoints = 12;
+                Ui.Click(special, "factorySettingsButton");
+                Assert.Equal(8, standIn.Sensor.CountPoints);
+
+                Ui.Click(special, "changeTypeButton");
+                Assert.True(standIn.Sensor.SensorMode);
+                Ui.WaitFor(() => Ui.Find<Label>(main, "sensorModeLabel").Text == "DALLAS");
+
+                Ui.Click(special, "radioModeButton");
+                Assert.True(standIn.Sensor.RadioMode);
+                special.Close();
+                Assert.Empty(Application.OpenForms.OfType<SpecialFunctions>());
+            }
+        }
+
+        [Fact]
+        public void ManufactureFormShowsTheSensorSettingsAndOpensOnce()
+        {
+            using (StandIn standIn = new StandIn())
+            {
+                standIn.Sensor.FactoryID = 42;
+                using (MainWindow main = Connect(standIn))
+                {
+                    Ui.Click(main, "manufactureButton");
+                    Ui.Click(main, "manufactureButton");
+                    Form manufacture = Application.OpenForms.OfType<ManufactureForm>().Single();
+                    foreach (string column in new[] { "factoryIDLabel", "currentFactoryIDLabel" })
+                        Assert.Equal("#00042", Ui.Find<Label>(manufacture, column).Text);
+                    Assert.Equal("TEXAS", Ui.Find<Label>(manufacture, "sensorModeLabel").Text);
+                    Assert.Equal("8", Ui.Find<Label>(manufacture, "currentCountPointsLabel").Text);
+                    Assert.Equal("0,5", Ui.Find<Label>(manufacture, "locatePointsLabel").Text);
+
+                    manufacture.Close();
+                    Ui.Click(main, "manufactureButton");
+                    Assert.NotSame(manufacture, Application.OpenForms.OfType<ManufactureForm>().Single());
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,125 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using SensorStub;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PTM_Tests
+{
+    /// <summary>
+    /// The sensor stand-in on one end of a socat pseudo-terminal pair; Port is the terminal's end.
+    /// Log holds what the stand-in printed.
+    /// </summary>
+    sealed class StandIn : IDisposable
+    {
+        public readonly string Port;
+        public readonly Sensor Sensor;
+        public readonly StringWriter Log = new StringWriter();
+        private readonly string folder;
+        private readonly Process socat;
+
+        public StandIn()
+        {
+            folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(folder);
+            Port = Path.Combine(folder, "terminal");
+            string sensorPort = Path.Combine(folder, "sensor");
+            socat = Process.Start(new ProcessStartInfo("socat",
+                string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={1}", Port, sensorPort)) { UseShellExecute = false });
+            Ui.WaitFor(() => File.Exists(Port) && File.Exists(sensorPort));
+            Sensor = new Sensor(sensorPort, TextWriter.Synchronized(Log));
+            Sensor.Start();
+        }
+
+        public void Dispose()
+        {
+            Sensor.Stop();
+            socat.Kill();
+            socat.WaitForExit();
+            Directory.Delete(folder, true);
+        }
+    }
+
+    static class Ui
+    {
+        /// <summary>
+        /// Keeps the windows of this thread running until condition holds.
+        /// </summary>
+        public static void WaitFor(Func<bool> condition, int seconds = 15)
+        {
+            DateTime end = DateTime.Now.AddSeconds(seconds);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                    throw new TimeoutException("The condition did not come true in time.");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        public static T Find<T>(Control form, string name) where T : Control
+        {
+            return (T)form.Controls.Find(name, true)[0];
+        }
+
+        public static void Click(Control form, string name)
+        {
+            Find<Button>(form, name).PerformClick();
+        }
+
+        /// <summary>
+        /// Clicks a button that shows a modal window of type T, runs act on that window while it
+        /// is shown, and returns once it is closed. A window still open after act and 20 seconds
+        /// is closed and fails the test, as does what act throws.
+        /// </summary>
+        public static void OnModal<T>(Control owner, string button, Action<T> act) where T : Form
+        {
+            bool isActed = false, isLeftOpen = false;
+            Exception failure = null;
+            DateTime deadline = DateTime.MaxValue;
+            using (System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (sender, e) =>
+                {
+                    foreach (Form form in Application.OpenForms)
+                    {
+                        if (!(form is T) || !form.Visible)
+                            continue;
+                        if (!isActed)
+                        {
+                            isActed = true;
+                            timer.Stop();
+                            try
+                            {
+                                act((T)form);
+                            }
+                            catch (Exception ex)
+                            {
+                                failure = ex;
+                                form.Close();
+                            }
+                            deadline = DateTime.Now.AddSeconds(20);
+                            timer.Start();
+                        }
+                        else if (DateTime.Now > deadline)
+                        {
+                            isLeftOpen = true;
+                            form.Close();
+                        }
+                        return;
+                    }
+                };
+                timer.Start();
+                Click(owner, button);
+            }
+            if (failure != null)
+                throw failure;
+            Assert.True(isActed, "The window did not open.");
+            Assert.False(isLeftOpen, "The window did not close.");
+        }
+    }
+}
