@@ -129,6 +129,7 @@ namespace PTM_Terminal
                     this.factoryID = Convert.ToInt32(this.factoryIDLabel.Text);
                     this.factoryIDLabel.Text = string.Format("#{0:d5}", Convert.ToInt32(this.factoryIDLabel.Text));
                     this.TempSettingsFromFile();
+                    this.ShowDifference();
                 }
                 else 
                 {
@@ -253,20 +254,20 @@ namespace PTM_Terminal
                 }
                 if (sensorModeFlag)
                     this.currentSensorModeLabel.Text = this.sensorModeLabel.Text;
-                if (resultCurrent["factoryID"] == 3 || resultCurrent["factoryID"] == 2)
+                if (result["factoryID"] == 3 || result["factoryID"] == 2)
                 {
                     this.currentFactoryIDLabel.Text = this.factoryIDLabel.Text;
                     this.currentFactoryID = this.factoryID;
                 }
-                if (resultCurrent["countPoints"] == 3 || resultCurrent["countPoints"] == 2)
+                if (result["countPoints"] == 3 || result["countPoints"] == 2)
                 {
                     this.currentCountPointsLabel.Text = this.countPointsLabel.Text;
                 }
-                if (resultCurrent["pollPeriod"] == 3 || resultCurrent["pollPeriod"] == 2)
+                if (result["pollPeriod"] == 3 || result["pollPeriod"] == 2)
                 {
                     this.currentPollPeriodLabel.Text = this.pollPeriodLabel.Text;
                 }
-                if (resultCurrent["locatePoints"] == 3 || resultCurrent["locatePoints"] == 2)
+                if (result["locatePoints"] == 3 || result["locatePoints"] == 2)
                 {
                     this.currentLocatePointsLabel.Text = this.locatePointsLabel.Text;
                 }
@@ -277,6 +278,7 @@ namespace PTM_Terminal
                 {
                     this.setDefaultMeanings(false);
                     this.TempSettingsFromFile();
+                    this.ShowDifference();
                     MessageBox.Show("ОК", "Успешно", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.EnableElements(true);
                     return;
@@ -547,9 +549,10 @@ namespace PTM_Terminal
         // Метод, записывающий последний путь в настройки
         private void SetLastPath(string namefile)
         {
-            // Keeps everything before the last backslash. For example, "C:\data\a.txt" gives
-            // "C:\data". It is saved at once, so the next dialog opens in that folder.
-            int euqal = namefile.LastIndexOf("\\");
+            // Keeps everything before the last directory separator. For example, "C:\data\a.txt"
+            // gives "C:\data" on Windows and "/data/a.txt" gives "/data" under Mono. It is saved
+            // at once, so the next dialog opens in that folder.
+            int euqal = namefile.LastIndexOf(Path.DirectorySeparatorChar);
             string lastPath = namefile.Substring(0, euqal);
             Settings.Default.LastFolderToSaveSettingsPTM = lastPath;
             Settings.Default.Save();
