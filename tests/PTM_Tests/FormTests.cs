@@ -43,9 +43,9 @@ namespace PTM_Tests
                 standIn.Sensor.Heat(2);
                 Ui.WaitFor(() => Temperature(main, 2) == "25,25°C");
 
-                Ui.OnModal<TempForm>(main, "tempFormButton", form => standIn.Sensor.Stop());
+                Ui.OnModal<CheckSequenceForm>(main, "checkSequenceButton", form => standIn.Sensor.Stop());
                 Assert.Equal("Нет связи с датчиком", Ui.Find<Label>(main, "statusLabel").Text);
-                Assert.False(Ui.Find<Button>(main, "tempFormButton").Enabled);
+                Assert.False(Ui.Find<Button>(main, "checkSequenceButton").Enabled);
             }
         }
 
@@ -140,7 +140,8 @@ namespace PTM_Tests
 
                 Ui.Click(special, "restartButton");
                 Assert.Contains("перезагрузка", standIn.Log.ToString());
-                Ui.WaitFor(() => Ui.Find<Label>(main, "statusLabel").Text == "Связь с датчиком установлена");
+                standIn.Sensor.Heat(4);
+                Ui.WaitFor(() => Temperature(main, 4) == "25,75°C");
 
                 standIn.Sensor.CountPoints = 12;
                 Ui.Click(special, "factorySettingsButton");
