@@ -32,6 +32,8 @@ namespace PTM_API
         private const ushort REG_LOCATE_POINTS = 0x0007;
         private const ushort REG_POLL_PERIOD = 0x0009;
         private const ushort REG_DALLAS_RIBBON_ID = 0x000A;
+        private const ushort REG_SENSOR_MODE = 0x000B;
+        private const ushort REG_RADIO_MODE = 0x000C;
         private const ushort REG_DISPLAY = 0x000D;
         private const ushort REG_COMMAND = 0x0010;
         private const ushort COUNT_SETTINGS = 16;
@@ -206,8 +208,8 @@ namespace PTM_API
             data.LocatePoints = ToFloat(regs, REG_LOCATE_POINTS);
             data.PollPeriod = regs[REG_POLL_PERIOD];
             data.DallasRibbonID = regs[REG_DALLAS_RIBBON_ID];
-            data.SensorMode = regs[0x000B] != 0;
-            data.RadioMode = regs[0x000C] != 0;
+            data.SensorMode = regs[REG_SENSOR_MODE] != 0;
+            data.RadioMode = regs[REG_RADIO_MODE] != 0;
             data.Display_parametr1 = regs[REG_DISPLAY];
             data.Display_parametr2 = regs[REG_DISPLAY + 1];
             data.Display_parametr3 = regs[REG_DISPLAY + 2];
