@@ -15,10 +15,11 @@ namespace PTM_Terminal
         private ManufactureForm manufactureForm;
         private SpecialFunctions specialFunctions;
 
-        public Color colorNoSignal = Color.FromArgb(177, 177, 177);
-        public Color colorInitNull = Color.FromArgb(242, 242, 242);
-        public Color colorStatusNull = Color.FromArgb(240, 128, 128);
-        public Color colorStatusOK = Color.FromArgb(152, 251, 152);
+        // The colours of CheckSequenceForm.
+        private Color colorNoSignal = Color.FromArgb(177, 177, 177);
+        private Color colorInitNull = Color.FromArgb(242, 242, 242);
+        private Color colorStatusNull = Color.FromArgb(240, 128, 128);
+        private Color colorStatusOK = Color.FromArgb(152, 251, 152);
 
         public MainWindow()
         {
