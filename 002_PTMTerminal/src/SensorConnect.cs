@@ -108,6 +108,7 @@ namespace PTM_Terminal
                         "Введено недопустимое ID датчика.\nРазрешены значения от 1 до 255.",
                         "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     EnableElements(true);
+                    api.Ptm.PausePoll(false);
                     return;
                 }
             }
@@ -115,6 +116,7 @@ namespace PTM_Terminal
             {
                 MessageBox.Show("Задайте ID датчика", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 EnableElements(true);
+                api.Ptm.PausePoll(false);
                 return;
             }
             // Gives the sensor time to apply the first write before the speed is sent.

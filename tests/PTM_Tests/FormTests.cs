@@ -57,6 +57,11 @@ namespace PTM_Tests
             {
                 Ui.OnModal<SensorConnect>(main, "sensorConnectButton", form =>
                 {
+                    Ui.Find<TextBox>(form, "slaveIDBox").Text = "";
+                    Ui.OnModal(() => Ui.Click(form, "SaveButton1"), "Ошибка", box => box.Close());
+                    standIn.Sensor.Heat(1);
+                    Ui.WaitFor(() => Temperature(main, 1) == "25,00°C");
+
                     Ui.Find<TextBox>(form, "slaveIDBox").Text = "5";
                     Ui.Find<ComboBox>(form, "baudRateBox").SelectedItem = "9600";
                     Ui.Click(form, "SaveButton1");
@@ -65,7 +70,7 @@ namespace PTM_Tests
                 Assert.Equal(9600u, standIn.Sensor.BaudRate);
 
                 standIn.Sensor.Heat(1);
-                Ui.WaitFor(() => Temperature(main, 1) == "25,00°C");
+                Ui.WaitFor(() => Temperature(main, 1) == "30,00°C");
                 Assert.Equal("5", Ui.Find<TextBox>(main, "slaveIDBox").Text);
                 Assert.Equal("9600", Ui.Find<ComboBox>(main, "baudRateBox").Text);
             }

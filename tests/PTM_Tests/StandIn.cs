@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using SensorStub;
@@ -71,12 +73,40 @@ namespace PTM_Tests
             Find<Button>(form, name).PerformClick();
         }
 
+        public static void OnModal<T>(Control owner, string button, Action<T> act) where T : Form
+        {
+            OnModal(() => Click(owner, button), form => form is T, form => act((T)form));
+        }
+
         /// <summary>
-        /// Clicks a button that shows a modal window of type T, runs act on that window while it
-        /// is shown, and returns once it is closed. A window still open after act and 20 seconds
+        /// The same for a message box or a file dialog, which under Mono are forms captioned by
+        /// their caption or title.
+        /// </summary>
+        public static void OnModal(Action show, string title, Action<Form> act)
+        {
+            OnModal(show, form => form.Text == title, act);
+        }
+
+        /// <summary>
+        /// Types path into a file dialog and presses its «Open» or «Save» button.
+        /// </summary>
+        public static void ChooseFile(Form dialog, string path)
+        {
+            Controls(dialog).OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+            Controls(dialog).OfType<Button>().Single(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+        }
+
+        private static IEnumerable<Control> Controls(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(Controls(child)));
+        }
+
+        /// <summary>
+        /// Runs show, which shows a modal window that isWindow picks, runs act on that window while
+        /// it is shown, and returns once it is closed. A window still open after act and 20 seconds
         /// is closed and fails the test, as does what act throws.
         /// </summary>
-        public static void OnModal<T>(Control owner, string button, Action<T> act) where T : Form
+        private static void OnModal(Action show, Func<Form, bool> isWindow, Action<Form> act)
         {
             bool isActed = false, isLeftOpen = false;
             Exception failure = null;
@@ -87,7 +117,7 @@ namespace PTM_Tests
                 {
                     foreach (Form form in Application.OpenForms)
                     {
-                        if (!(form is T) || !form.Visible)
+                        if (!isWindow(form) || !form.Visible)
                             continue;
                         if (!isActed)
                         {
@@ -95,7 +125,7 @@ namespace PTM_Tests
                             timer.Stop();
                             try
                             {
-                                act((T)form);
+                                act(form);
                             }
                             catch (Exception ex)
                             {
@@ -114,7 +144,7 @@ namespace PTM_Tests
                     }
                 };
                 timer.Start();
-                Click(owner, button);
+                show();
             }
             if (failure != null)
                 throw failure;
