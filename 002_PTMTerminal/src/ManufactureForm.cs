@@ -134,6 +134,7 @@ namespace PTM_Terminal
                 else 
                 {
                     this.setDefaultMeanings(true);
+                    this.ShowDifference();
                 }
             }
         }
