@@ -1,7 +1,10 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using PTM_Terminal;
+using PTM_Terminal.Properties;
 using Xunit;
 
 namespace PTM_Tests
@@ -58,7 +61,7 @@ namespace PTM_Tests
                 Ui.OnModal<SensorConnect>(main, "sensorConnectButton", form =>
                 {
                     Ui.Find<TextBox>(form, "slaveIDBox").Text = "";
-                    Ui.OnModal(() => Ui.Click(form, "SaveButton1"), "Ошибка", box => box.Close());
+                    Assert.Equal("Задайте ID датчика", Ui.Message(() => Ui.Click(form, "SaveButton1")));
                     standIn.Sensor.Heat(1);
                     Ui.WaitFor(() => Temperature(main, 1) == "25,00°C");
 
@@ -163,27 +166,106 @@ namespace PTM_Tests
             }
         }
 
+        /// <summary>
+        /// Opens «Запись настроек датчика» with its file dialogs in folder.
+        /// </summary>
+        private static Form Manufacture(MainWindow main, string folder)
+        {
+            Settings.Default.LastFolderToSaveSettingsPTM = folder;
+            Ui.Click(main, "manufactureButton");
+            return Application.OpenForms.OfType<ManufactureForm>().Single();
+        }
+
+        private static void Import(Form manufacture, string file, params string[] lines)
+        {
+            File.WriteAllText(file, string.Join("\r\n", lines));
+            Ui.ChooseFile(() => Ui.Click(manufacture, "importButton"), file);
+        }
+
+        /// <summary>
+        /// ManufactureForm's left column: the settings that will be written to the sensor.
+        /// </summary>
+        private static readonly string[] ToWrite =
+            { "sensorModeLabel", "factoryIDLabel", "modbusIDLabel", "baudRateLabel", "countPointsLabel", "locatePointsLabel", "pollPeriodLabel" };
+
+        /// <summary>
+        /// The fields of the left column that are marked as differing from the sensor.
+        /// </summary>
+        private static string[] Red(Form manufacture)
+        {
+            return ToWrite.Where(name => Ui.Find<Label>(manufacture, name).ForeColor == Color.Red).ToArray();
+        }
+
+        private static string Text(Form manufacture, string name)
+        {
+            return Ui.Find<Label>(manufacture, name).Text;
+        }
+
         [Fact]
-        public void ManufactureFormShowsTheSensorSettingsAndOpensOnce()
+        public void ManufactureFormOpensOnceAndSavesTheSensorSettingsToAFile()
         {
             using (StandIn standIn = new StandIn())
             {
                 standIn.Sensor.FactoryID = 42;
+                standIn.Sensor.PollPeriod = 5;
                 using (MainWindow main = Connect(standIn))
+                using (Form manufacture = Manufacture(main, standIn.Folder))
                 {
                     Ui.Click(main, "manufactureButton");
-                    Ui.Click(main, "manufactureButton");
-                    Form manufacture = Application.OpenForms.OfType<ManufactureForm>().Single();
-                    foreach (string column in new[] { "factoryIDLabel", "currentFactoryIDLabel" })
-                        Assert.Equal("#00042", Ui.Find<Label>(manufacture, column).Text);
-                    Assert.Equal("TEXAS", Ui.Find<Label>(manufacture, "sensorModeLabel").Text);
-                    Assert.Equal("8", Ui.Find<Label>(manufacture, "currentCountPointsLabel").Text);
-                    Assert.Equal("0,5", Ui.Find<Label>(manufacture, "locatePointsLabel").Text);
+                    Assert.Same(manufacture, Application.OpenForms.OfType<ManufactureForm>().Single());
+
+                    string file = Path.Combine(standIn.Folder, "ПТМ.txt");
+                    Ui.ChooseFile(() => Ui.Click(manufacture, "SaveToFileButton"), file);
+                    Assert.Equal("TEXAS\r\n42\r\n1\r\n19200\r\n8\r\n0,5\r\n5", File.ReadAllText(file));
 
                     manufacture.Close();
                     Ui.Click(main, "manufactureButton");
-                    Assert.NotSame(manufacture, Application.OpenForms.OfType<ManufactureForm>().Single());
+                    using (Form again = Application.OpenForms.OfType<ManufactureForm>().Single())
+                        Assert.NotSame(manufacture, again);
                 }
+            }
+        }
+
+        [Fact]
+        public void ManufactureFormImportsAFileMarksTheDifferenceAndWritesIt()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainWindow main = Connect(standIn))
+            using (Form manufacture = Manufacture(main, standIn.Folder))
+            {
+                Import(manufacture, Path.Combine(standIn.Folder, "ПТМ.txt"), "TEXAS", "4321", "7", "9600", "16", "2,25", "10");
+                Assert.Equal("#04321", Text(manufacture, "factoryIDLabel"));
+                Assert.Equal(new[] { "factoryIDLabel", "modbusIDLabel", "baudRateLabel", "countPointsLabel", "locatePointsLabel", "pollPeriodLabel" },
+                    Red(manufacture));
+
+                Assert.Equal("ОК", Ui.Message(() => Ui.Click(manufacture, "writeSettingsButton")));
+                Assert.Equal(new object[] { (ushort)4321, (byte)7, 9600u, (ushort)16, 2.25f, (ushort)10 },
+                    new object[] { standIn.Sensor.FactoryID, standIn.Sensor.SlaveID, standIn.Sensor.BaudRate,
+                        standIn.Sensor.CountPoints, standIn.Sensor.LocatePoints, standIn.Sensor.PollPeriod });
+                Assert.Equal(new[] { "#04321", "7", "9600", "16", "2,25", "10" },
+                    new[] { "currentFactoryIDLabel", "currentModbusIDLabel", "currentBaudRateLabel", "currentCountPointsLabel",
+                        "currentLocatePointsLabel", "currentPollPeriodLabel" }.Select(name => Text(manufacture, name)));
+                Assert.Empty(Red(manufacture));
+                standIn.Sensor.Heat(1);
+                Ui.WaitFor(() => Temperature(main, 1) == "25,00°C");
+            }
+        }
+
+        [Fact]
+        public void ManufactureFormRefusesAValueOutOfRangeAndShowsTheSensorAgain()
+        {
+            using (StandIn standIn = new StandIn())
+            using (MainWindow main = Connect(standIn))
+            using (Form manufacture = Manufacture(main, standIn.Folder))
+            {
+                string file = Path.Combine(standIn.Folder, "ПТМ.txt");
+                Import(manufacture, file, "TEXAS", "4321", "7", "19200", "16", "2,25", "10");
+
+                Assert.Equal("Недопустимое значение\nСтрока: 5",
+                    Ui.Message(() => Import(manufacture, file, "TEXAS", "4321", "7", "19200", "40", "2,25", "10")));
+                Assert.Equal(new[] { "TEXAS", "#00001", "1", "19200", "8", "0,5", "1" }, ToWrite.Select(name => Text(manufacture, name)));
+                Assert.Equal("8", Text(manufacture, "currentCountPointsLabel"));
+                Assert.Empty(Red(manufacture));
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SensorStub;
@@ -18,18 +19,18 @@ namespace PTM_Tests
     /// </summary>
     sealed class StandIn : IDisposable
     {
+        public readonly string Folder;
         public readonly string Port;
         public readonly Sensor Sensor;
         public readonly StringWriter Log = new StringWriter();
-        private readonly string folder;
         private readonly Process socat;
 
         public StandIn()
         {
-            folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
-            Directory.CreateDirectory(folder);
-            Port = Path.Combine(folder, "terminal");
-            string sensorPort = Path.Combine(folder, "sensor");
+            Folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(Folder);
+            Port = Path.Combine(Folder, "terminal");
+            string sensorPort = Path.Combine(Folder, "sensor");
             socat = Process.Start(new ProcessStartInfo("socat",
                 string.Format("pty,raw,echo=0,link={0} pty,raw,echo=0,link={1}", Port, sensorPort)) { UseShellExecute = false });
             Ui.WaitFor(() => File.Exists(Port) && File.Exists(sensorPort));
@@ -42,7 +43,7 @@ namespace PTM_Tests
             Sensor.Stop();
             socat.Kill();
             socat.WaitForExit();
-            Directory.Delete(folder, true);
+            Directory.Delete(Folder, true);
         }
     }
 
@@ -73,27 +74,40 @@ namespace PTM_Tests
             Find<Button>(form, name).PerformClick();
         }
 
+        /// <summary>
+        /// Clicks a button that shows a modal window of type T and runs act on it, as below.
+        /// </summary>
         public static void OnModal<T>(Control owner, string button, Action<T> act) where T : Form
         {
             OnModal(() => Click(owner, button), form => form is T, form => act((T)form));
         }
 
         /// <summary>
-        /// The same for a message box or a file dialog, which under Mono are forms captioned by
-        /// their caption or title.
+        /// Runs show, which shows a message box, closes the box as the operator does and returns
+        /// its text. Under Mono a message box is a form that keeps its text in a field of its own.
         /// </summary>
-        public static void OnModal(Action show, string title, Action<Form> act)
+        public static string Message(Action show)
         {
-            OnModal(show, form => form.Text == title, act);
+            string text = null;
+            OnModal(show, form => form.GetType().Name == "MessageBoxForm", box =>
+            {
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            });
+            return text;
         }
 
         /// <summary>
-        /// Types path into a file dialog and presses its «Open» or «Save» button.
+        /// Runs show, which shows a file dialog, types path into it and presses its «Open» or
+        /// «Save» button. Under Mono a file dialog is a form while shown.
         /// </summary>
-        public static void ChooseFile(Form dialog, string path)
+        public static void ChooseFile(Action show, string path)
         {
-            Controls(dialog).OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-            Controls(dialog).OfType<Button>().Single(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+            OnModal(show, form => form.GetType().Name == "DialogForm", dialog =>
+            {
+                Controls(dialog).OfType<ComboBox>().Single(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                Controls(dialog).OfType<Button>().Single(button => button.Text == "Open" || button.Text == "Save").PerformClick();
+            });
         }
 
         private static IEnumerable<Control> Controls(Control parent)
