@@ -16,6 +16,8 @@ link=$!
 trap 'kill $stub $link 2>/dev/null' EXIT
 while [ ! -e "$port" ] || [ ! -e "$sensor" ]; do sleep 0.1; done
 
+# Mono's file dialog opens in the desktop folder while no folder is saved yet; a machine with no desktop session lacks it.
+mkdir -p "$HOME/Desktop"
 export LANG=ru_RU.UTF-8 LD_PRELOAD="$PWD/stubs/ptyhelper.so"
 exec 3<&0
 mono stubs/SensorStub/bin/Debug/net48/SensorStub.exe "$sensor" <&3 &
