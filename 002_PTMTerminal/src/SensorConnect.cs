@@ -45,8 +45,8 @@ namespace PTM_Terminal
 
         /// <summary>
         /// Runs on its own thread and closes the form once the link drops. Close has to be
-        /// marshalled through Invoke because it touches the UI. If the form is disposed mid-Invoke,
-        /// ObjectDisposedException ends the loop quietly.
+        /// marshalled through Invoke because it touches the UI. If the form is closed or disposed
+        /// mid-Invoke, the exception that Invoke throws ends the loop quietly.
         /// </summary>
         private void Main()
         {
@@ -65,7 +65,7 @@ namespace PTM_Terminal
                     break;
                 }
             }
-            catch (ObjectDisposedException)
+            catch (Exception ex) when (ex is ObjectDisposedException || ex is InvalidOperationException)
             { }
         }
 
@@ -76,8 +76,9 @@ namespace PTM_Terminal
         /// </summary>
         private void SaveButton1_Click(object sender, EventArgs e)
         {
-            // An empty box gives 0 here; the empty case is refused further down.
-            uint slaveID = slaveIDBox.Text != string.Empty ? Convert.ToUInt32(slaveIDBox.Text) : 0;
+            // An empty box, or a number past the uint range, gives 0 here; both are refused further
+            // down.
+            uint.TryParse(slaveIDBox.Text, out uint slaveID);
             uint baud = Convert.ToUInt32(baudRateBox.Text);
             // The code sent is the item's index in the supported list.
             byte parityCode = (byte)Array.IndexOf(PTM.SupportedParity, cBoxParity.Text);  
@@ -146,7 +147,8 @@ namespace PTM_Terminal
         }
 
         /// <summary>
-        /// The parity and stop bit boxes are left as they are.
+        /// The parity and stop bit boxes are left as they are, and over a HART link the speed box
+        /// stays locked.
         /// </summary>
         private void EnableElements(bool status)
         {
@@ -154,7 +156,7 @@ namespace PTM_Terminal
             {
                 slaveIDBox.Enabled = true;
                 SaveButton1.Enabled = true;
-                baudRateBox.Enabled = true;
+                baudRateBox.Enabled = !api.Ptm.IsHartConnect;
             }
             else
             {
