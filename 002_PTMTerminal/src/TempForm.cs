@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using PTM_API;
 
@@ -32,7 +33,8 @@ namespace PTM_Terminal
         /// <summary>
         /// Runs on a background thread and watches the connection every 1 ms. When the connection
         /// drops, it closes the form through Invoke, because controls may only be touched on the UI
-        /// thread. It exits once FormClosing has set IsFormClosing.
+        /// thread. It exits once FormClosing has set IsFormClosing, or when the form closes between
+        /// the check and the Invoke.
         /// </summary>
         private void Main()
         {
@@ -44,10 +46,14 @@ namespace PTM_Terminal
                 {
                     if (!api.Ptm.Connection)
                     {
-                        this.Invoke((MethodInvoker)(() =>
+                        try
                         {
-                            Close();
-                        }));
+                            this.Invoke((MethodInvoker)(() =>
+                            {
+                                Close();
+                            }));
+                        }
+                        catch (Exception ex) when (ex is ObjectDisposedException || ex is InvalidOperationException) { }
 
                         break;
                     }
@@ -85,9 +91,8 @@ namespace PTM_Terminal
             if (countPointsBox.Text != string.Empty)
             {
                 // The KeyPress filter allows only digits, but pasted text or a number above 65535
-                // still reaches Convert.ToUInt16. Unlike the spacing field, this call has no
-                // FormatException or OverflowException handler.
-                if (PTM.CheckCountPoints(Convert.ToUInt16(countPointsBox.Text)))
+                // still reaches the box; TryParse refuses them, and they get the range message.
+                if (ushort.TryParse(countPointsBox.Text, out newCountPoints) && PTM.CheckCountPoints(newCountPoints))
                 {
                     newCountPoints = Convert.ToUInt16(countPointsBox.Text);
                 }
@@ -111,8 +116,9 @@ namespace PTM_Terminal
             {
                 // The allowed poll period depends on the current SensorMode. No message is shown
                 // when the check fails, so any feedback to the user must come from CheckPollPeriod
-                // itself.
-                if (PTM.CheckPollPeriod(Convert.ToUInt16(pollPeriodBox.Text), api.Ptm.Data.SensorMode))
+                // itself. Pasted text or a number above 65535 gives 0 here, which it refuses.
+                ushort.TryParse(pollPeriodBox.Text, out newPollPeriod);
+                if (PTM.CheckPollPeriod(newPollPeriod, api.Ptm.Data.SensorMode))
                 {
                     newPollPeriod = Convert.ToUInt16(pollPeriodBox.Text);
                 }
@@ -132,9 +138,8 @@ namespace PTM_Terminal
             float newLocatePoints;
             if (locatePointsBox.Text != string.Empty)
             {
-                // Convert.ToSingle uses the current culture, and this code assumes the comma is
-                // the decimal separator, so a typed dot is turned into a comma. Under a culture
-                // that uses a dot, the value would be misread.
+                // The text is read by Russian rules, where the comma is the decimal separator, so a
+                // typed dot is turned into a comma first.
                 if (locatePointsBox.Text.IndexOf(".") != -1)
                 {
                     locatePointsBox.Text = locatePointsBox.Text.Replace(".", ",");
@@ -142,9 +147,9 @@ namespace PTM_Terminal
 
                 try
                 {
-                    if (PTM.CheckLocatePoints(Convert.ToSingle(locatePointsBox.Text)))
+                    if (PTM.CheckLocatePoints(Convert.ToSingle(locatePointsBox.Text, CultureInfo.GetCultureInfo("ru-RU"))))
                     {
-                        newLocatePoints = Convert.ToSingle(locatePointsBox.Text);
+                        newLocatePoints = Convert.ToSingle(locatePointsBox.Text, CultureInfo.GetCultureInfo("ru-RU"));
                     }
                     else
                     {
@@ -172,7 +177,7 @@ namespace PTM_Terminal
             ushort newFactorID;
             if (factoryIDBox.Text != string.Empty)
             {
-                if (PTM.CheckFactoryID(Convert.ToUInt16(factoryIDBox.Text)))
+                if (ushort.TryParse(factoryIDBox.Text, out newFactorID) && PTM.CheckFactoryID(newFactorID))
                 {
                     newFactorID = Convert.ToUInt16(factoryIDBox.Text);
                 }

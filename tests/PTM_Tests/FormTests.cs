@@ -1,7 +1,9 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using PTM_Terminal;
 using PTM_Terminal.Properties;
@@ -33,6 +35,23 @@ namespace PTM_Tests
         private static string Temperature(MainWindow main, int number)
         {
             return Points(main).Items[number - 1].SubItems[1].Text;
+        }
+
+        /// <summary>
+        /// Runs act on this thread with culture name, as on a system with those settings.
+        /// </summary>
+        private static void InCulture(string name, Action act)
+        {
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo(name);
+            try
+            {
+                act();
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -91,7 +110,19 @@ namespace PTM_Tests
                     Ui.Find<TextBox>(form, "pollPeriodBox").Text = "5";
                     Ui.Find<TextBox>(form, "locatePointsBox").Text = "1.5";
                     Ui.Find<TextBox>(form, "factoryIDBox").Text = "1234";
-                    Ui.Click(form, "saveButton1");
+                    // A number past 65535 gets the field's range message, and the form stays usable.
+                    foreach ((string box, string message) in new[] {
+                        ("countPointsBox", "Введено недопустимое количество точек измерения.\nРазрешены значения от 0 до 32."),
+                        ("pollPeriodBox", "Введен недопустимый период опроса.\nРазрешены значения от 1 до 60 сек."),
+                        ("factoryIDBox", "Введен недопустимый заводской ID.\nРазрешены значения от 0 до 65535.") })
+                    {
+                        string text = Ui.Find<TextBox>(form, box).Text;
+                        Ui.Find<TextBox>(form, box).Text = "70000";
+                        Assert.Equal(message, Ui.Message(() => Ui.Click(form, "saveButton1")));
+                        Ui.Find<TextBox>(form, box).Text = text;
+                    }
+                    // "1.5" is read as 1,5 on a system whose decimal separator is a dot too.
+                    InCulture("en-US", () => Ui.Click(form, "saveButton1"));
                 });
                 Assert.Equal(10, standIn.Sensor.CountPoints);
                 Assert.Equal(5, standIn.Sensor.PollPeriod);
