@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the sensor STAND-IN (stubs/SensorStub) on one end of a socat pseudo-terminal pair and the
 # terminal on the other end, which SerialPort.GetPortNames() lists as /dev/ttyUSB<N>. Lines typed
-# here go to the stand-in ("heat N" warms point N). Closing the terminal stops the stand-in.
+# here go to the stand-in ("heat N" warms point N, "fail N" stops it measuring). Closing the
+# terminal stops the stand-in.
 set -euo pipefail
 cd "$(dirname "$0")/.."
 

@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
 using System.Media;
@@ -96,7 +98,7 @@ namespace PTM_Terminal
                             this.Close();
                         }));
                     }
-                    catch (ObjectDisposedException) { }
+                    catch (Exception ex) when (ex is ObjectDisposedException || ex is InvalidOperationException) { }
                 }                
             }
         }
@@ -132,6 +134,7 @@ namespace PTM_Terminal
             {
                 listViewTmpPoints.Items.Clear();
 
+                inputCountPoints = api.Ptm.Data.CountPoints;
                 AddInfo();
             }
 
@@ -173,13 +176,14 @@ namespace PTM_Terminal
 
         private void Button1_Click(object sender, EventArgs e)
         {
-            // Dots are replaced with commas before parsing, so "2.5" is parsed as "2,5".
+            // Dots are replaced with commas before parsing by Russian rules, so "2.5" is parsed as
+            // "2,5" whatever the system's culture.
             if (deltatTextBox.Text.IndexOf(".") != -1)
             {
                 deltatTextBox.Text = deltatTextBox.Text.Replace(".", ",");
             }
             float newDelta;
-            if (!float.TryParse(deltatTextBox.Text, out newDelta))
+            if (!float.TryParse(deltatTextBox.Text, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.GetCultureInfo("ru-RU"), out newDelta))
             {
                 MessageBox.Show(string.Format("{0} - недопустимое представление числа.", deltatTextBox.Text),
                 "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -251,8 +255,9 @@ namespace PTM_Terminal
             UpdateInfo();
 
             // endFlag keeps the pass/fail message to a single showing per run until Reset clears
-            // it.
-            if (countFindPoints >= api.Ptm.Data.CountPoints && !endFlag)
+            // it. The run ends once every point is found, a point already failed in the snapshot
+            // included.
+            if (isFindPoint.Take(api.Ptm.Data.CountPoints).All(isFound => isFound) && !endFlag)
             {
                 endFlag = true;
                 for (int i = 0; i < api.Ptm.Data.CountPoints; ++i)

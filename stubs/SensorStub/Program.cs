@@ -1,7 +1,7 @@
 /*
  * STAND-IN for the PTM sensor (see Sensor.cs). Usage: SensorStub.exe PORT
  * Plays the sensor on PORT and prints every write and command it takes. A line "heat N" on the
- * standard input warms point N by five degrees.
+ * standard input warms point N by five degrees, "fail N" stops point N measuring.
  */
 using System;
 using System.Text;
@@ -29,8 +29,10 @@ namespace SensorStub
                 int number;
                 if (words.Length == 2 && words[0] == "heat" && int.TryParse(words[1], out number) && number >= 1 && number <= 32)
                     sensor.Heat(number);
+                else if (words.Length == 2 && words[0] == "fail" && int.TryParse(words[1], out number) && number >= 1 && number <= 32)
+                    sensor.Fail(number);
                 else if (words.Length > 0)
-                    Console.WriteLine("Команды: heat N (N от 1 до 32)");
+                    Console.WriteLine("Команды: heat N, fail N (N от 1 до 32)");
             }
             // Without a standard input (or after its end) the sensor goes on until it is stopped.
             System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);

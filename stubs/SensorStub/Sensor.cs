@@ -34,6 +34,8 @@ namespace SensorStub
 
         // How many degrees each point has been warmed.
         private readonly float[] heat = new float[32];
+        // The points that have stopped measuring.
+        private readonly bool[] failed = new bool[32];
         private readonly SerialPort port;
         private readonly TextWriter log;
         private Thread thread;
@@ -72,6 +74,15 @@ namespace SensorStub
         {
             heat[number - 1] += 5f;
             log.WriteLine("Точка {0} нагрета до {1:0.00} °С", number, Temperature(number - 1));
+        }
+
+        /// <summary>
+        /// Point number (from 1) stops measuring: it is still found, but its status flag drops.
+        /// </summary>
+        public void Fail(int number)
+        {
+            failed[number - 1] = true;
+            log.WriteLine("Точка {0} не измеряет", number);
         }
 
         private void SetFactorySettings()
@@ -223,7 +234,7 @@ namespace SensorStub
         private ushort[] DataRegisters()
         {
             ushort[] regs = new ushort[70];
-            uint flags = 0;
+            uint flags = 0, status = 0;
             float sum = 0;
             for (int i = 0; i < 32; i++)
             {
@@ -231,15 +242,19 @@ namespace SensorStub
                 if (i < CountPoints)
                 {
                     flags |= 1u << i;
+                    if (!failed[i])
+                        status |= 1u << i;
                     sum += temperature;
                 }
                 uint bits = BitConverter.ToUInt32(BitConverter.GetBytes(temperature), 0);
                 regs[6 + 2 * i] = (ushort)(bits >> 16);
                 regs[7 + 2 * i] = (ushort)bits;
             }
-            // The same flags for init and status: every active point is found and measures.
-            regs[0] = regs[2] = (ushort)flags;
-            regs[1] = regs[3] = (ushort)(flags >> 16);
+            // Every active point is found; those that have not failed measure.
+            regs[0] = (ushort)flags;
+            regs[1] = (ushort)(flags >> 16);
+            regs[2] = (ushort)status;
+            regs[3] = (ushort)(status >> 16);
             uint average = BitConverter.ToUInt32(BitConverter.GetBytes(CountPoints > 0 ? sum / CountPoints : float.NaN), 0);
             regs[4] = (ushort)(average >> 16);
             regs[5] = (ushort)average;

@@ -153,18 +153,33 @@ namespace PTM_Tests
         public void CheckSequenceFormNumbersThePointsInTheOrderTheyWarm()
         {
             using (StandIn standIn = new StandIn())
-            using (MainWindow main = Connect(standIn))
             {
-                Ui.OnModal<CheckSequenceForm>(main, "checkSequenceButton", form =>
+                standIn.Sensor.Fail(8);
+                using (MainWindow main = Connect(standIn))
                 {
-                    ListView rows = Ui.Find<ListView>(form, "listViewTmpPoints");
-                    standIn.Sensor.Heat(3);
-                    Ui.WaitFor(() => rows.Items[2].SubItems[2].Text == "1");
-                    standIn.Sensor.Heat(1);
-                    Ui.WaitFor(() => rows.Items[0].SubItems[2].Text == "2");
-                    Assert.Equal("", rows.Items[1].SubItems[2].Text);
-                    form.Close();
-                });
+                    Ui.OnModal<CheckSequenceForm>(main, "checkSequenceButton", form =>
+                    {
+                        // "2.5" is read as 2,5 on a system whose decimal separator is a dot too.
+                        Ui.Find<TextBox>(form, "deltatTextBox").Text = "2.5";
+                        InCulture("en-US", () => Ui.Click(form, "button1"));
+                        ListView rows = Ui.Find<ListView>(form, "listViewTmpPoints");
+                        standIn.Sensor.Heat(3);
+                        Ui.WaitFor(() => rows.Items[2].SubItems[2].Text == "1");
+                        standIn.Sensor.Heat(1);
+                        Ui.WaitFor(() => rows.Items[0].SubItems[2].Text == "2");
+                        Assert.Equal("", rows.Items[1].SubItems[2].Text);
+
+                        // Point 8 had failed before the run, so the run ends once the other seven
+                        // are found.
+                        Assert.Equal("Порядок нарушен!", Ui.Message(() =>
+                        {
+                            foreach (int number in new[] { 2, 4, 5, 6, 7 })
+                                standIn.Sensor.Heat(number);
+                            Ui.WaitFor(() => rows.Items[6].SubItems[2].Text == "7");
+                        }));
+                        form.Close();
+                    });
+                }
             }
         }
 
