@@ -25,7 +25,7 @@ mono stubs/SensorStub/bin/Debug/net48/SensorStub.exe "$sensor" <&3 &
 stub=$!
 echo "Терминал: порт датчика $port"
 if [ -n "${DISPLAY:-}" ]; then
-    mono 002_PTMTerminal/bin/Debug/net48/PTM_Terminal.exe
+    mono PTM_Terminal/bin/Debug/net48/PTM_Terminal.exe
 else
-    xvfb-run -a mono 002_PTMTerminal/bin/Debug/net48/PTM_Terminal.exe
+    xvfb-run -a mono PTM_Terminal/bin/Debug/net48/PTM_Terminal.exe
 fi
