@@ -74,7 +74,7 @@ namespace PTM_Terminal
             // Запуск таймера и потока
             timer1.Enabled = true;           
             MainThread = new Thread(Main);
-            set();
+            PrepareMainThread();
             MainThread.Start();
         }
         

@@ -22,7 +22,7 @@ namespace PTM_Terminal
             parameterComboBox3.SelectedIndex = GetIndex(this.api.Ptm.Data.Display_parametr3);
 
             MainThread = new Thread(Main);
-            set();
+            PrepareMainThread();
             MainThread.Start();
         }
 

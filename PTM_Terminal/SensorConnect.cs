@@ -36,10 +36,10 @@ namespace PTM_Terminal
                 cBoxParity.Enabled = false;
                 cBoxStopBit.Enabled = false;
             }
-            // Created before set() runs and started only after it, so the watch loop begins once
-            // the form is filled.
+            // Created before PrepareMainThread() runs and started only after it, so the watch loop
+            // begins once the form is filled.
             MainThread = new Thread(this.Main);
-            set();
+            PrepareMainThread();
             MainThread.Start();
         }
 

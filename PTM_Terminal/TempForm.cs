@@ -23,10 +23,10 @@ namespace PTM_Terminal
             locatePointsBox.Text = api.Ptm.Data.LocatePoints.ToString();
             factoryIDBox.Text = api.Ptm.Data.FactoryID.ToString();
 
-            // The thread is created before @set() and started after it. Main reads IsFormClosing
-            // and api, so both must be ready before Start.
+            // The thread is created before PrepareMainThread() and started after it. Main reads
+            // IsFormClosing and api, so both must be ready before Start.
             MainThread = new System.Threading.Thread(Main);
-            @set();
+            PrepareMainThread();
             MainThread.Start();
         }
 

@@ -21,7 +21,7 @@ namespace PTM_Terminal
         /// program alive, and closing the window ends its loop, also for the windows that have no
         /// FormClosing handler of their own.
         /// </summary>
-        protected void set()
+        protected void PrepareMainThread()
         {
             MainThread.IsBackground = true;
             FormClosing += (sender, e) => IsFormClosing = true;
