@@ -15,7 +15,7 @@ namespace PTM_Terminal
         // Ссылка на API для работы с датчиком
         private API api = null;
         // Ссылка на основную форму
-        private MainWindow m = null;
+        private MainWindow mainWindow = null;
         // Заводской ID датчика
         private int factoryID = 0;
         // Заводской ID датчика для отправки в датчик
@@ -46,11 +46,11 @@ namespace PTM_Terminal
         private String fromFilePollPeriod;
 
         // Конструктор
-        public ManufactureForm(API api, MainWindow m)
+        public ManufactureForm(API api, MainWindow mainWindow)
         {
             InitializeComponent();
             this.api = api;
-            this.m = m;
+            this.mainWindow = mainWindow;
             // setDefaultMeanings(true) below overwrites this label with the device's mode string.
             if (this.api.Ptm.Data.SensorMode)
             {
@@ -538,7 +538,7 @@ namespace PTM_Terminal
         private void ManufactureForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Lets the main window know this form has closed.
-            this.m.ManufactFormClosed();
+            this.mainWindow.ManufactFormClosed();
         }
 
         private void CurrentPollPeriodLabel_SizeChanged(object sender, EventArgs e)

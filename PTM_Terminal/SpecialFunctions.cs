@@ -8,13 +8,13 @@ namespace PTM_Terminal
     public partial class SpecialFunctions : Form
     {
         private API api;
-        private MainWindow m;
+        private MainWindow mainWindow;
 
-        public SpecialFunctions(PTM_API.API api, MainWindow m)
+        public SpecialFunctions(PTM_API.API api, MainWindow mainWindow)
         {
             InitializeComponent();
             this.api = api;
-            this.m = m;
+            this.mainWindow = mainWindow;
         }
 
         /// <summary>
@@ -39,7 +39,7 @@ namespace PTM_Terminal
             api.Ptm.SetCommandRegistr(0x5253);
             Disconnect();
             Thread.Sleep(1000);
-            m.StartInit(sender, e);
+            mainWindow.StartInit(sender, e);
             EnableElements(true);
         }
 
@@ -49,7 +49,7 @@ namespace PTM_Terminal
             api.Ptm.SetCommandRegistr(0x5005);
             Disconnect();
             Thread.Sleep(1000);
-            m.StartInit(sender, e);
+            mainWindow.StartInit(sender, e);
             EnableElements(true);
         }
 
@@ -64,7 +64,7 @@ namespace PTM_Terminal
             api.Ptm.SetCommandRegistr(0x4D44);
             Disconnect();
             Thread.Sleep(1000);
-            m.StartInit(sender, e);
+            mainWindow.StartInit(sender, e);
             EnableElements(true);
         }
 
@@ -84,7 +84,7 @@ namespace PTM_Terminal
         /// </summary>
         private void SpecialFunctions_FormClosed(object sender, FormClosedEventArgs e)
         {
-            m.SpecialFuncFormClosed();
+            mainWindow.SpecialFuncFormClosed();
         }
     }
 }
