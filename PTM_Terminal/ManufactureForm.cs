@@ -553,8 +553,8 @@ namespace PTM_Terminal
             // Keeps everything before the last directory separator. For example, "C:\data\a.txt"
             // gives "C:\data" on Windows and "/data/a.txt" gives "/data" under Mono. It is saved
             // at once, so the next dialog opens in that folder.
-            int euqal = namefile.LastIndexOf(Path.DirectorySeparatorChar);
-            string lastPath = namefile.Substring(0, euqal);
+            int lastSeparator = namefile.LastIndexOf(Path.DirectorySeparatorChar);
+            string lastPath = namefile.Substring(0, lastSeparator);
             Settings.Default.LastFolderToSaveSettingsPTM = lastPath;
             Settings.Default.Save();
         }

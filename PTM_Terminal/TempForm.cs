@@ -174,12 +174,12 @@ namespace PTM_Terminal
                 return;
             }
 
-            ushort newFactorID;
+            ushort newFactoryID;
             if (factoryIDBox.Text != string.Empty)
             {
-                if (ushort.TryParse(factoryIDBox.Text, out newFactorID) && PTM.CheckFactoryID(newFactorID))
+                if (ushort.TryParse(factoryIDBox.Text, out newFactoryID) && PTM.CheckFactoryID(newFactoryID))
                 {
-                    newFactorID = Convert.ToUInt16(factoryIDBox.Text);
+                    newFactoryID = Convert.ToUInt16(factoryIDBox.Text);
                 }
                 else
                 {
@@ -203,7 +203,7 @@ namespace PTM_Terminal
             // A "result" value below 3 counts as a failed write. The boxes are then refilled from
             // api.Ptm.Data, so the user sees what the device last reported, not the rejected
             // input.
-            if (api.Ptm.SetSettings(writeFactoryID: newFactorID, writeCountPoints: newCountPoints, writePollPeriod: newPollPeriod, 
+            if (api.Ptm.SetSettings(writeFactoryID: newFactoryID, writeCountPoints: newCountPoints, writePollPeriod: newPollPeriod, 
                 writeLocatePoints: newLocatePoints)["result"] < 3)
             {
                 MessageBox.Show("Произошла ошибка при записи", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
