@@ -170,7 +170,7 @@ namespace PTM_Terminal
         {
             char number = e.KeyChar;
             // Enter saves; the key press is still filtered below.
-            if (e.KeyChar == (char)13) SaveButton1_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) SaveButton1_Click(sender, e);
             if (!Char.IsDigit(number) && !Char.IsControl(number))
             {
                 e.Handled = true;
@@ -180,7 +180,7 @@ namespace PTM_Terminal
         private void BaudRateBox1_KeyPress(object sender, KeyPressEventArgs e)
         {
             char number = e.KeyChar;
-            if (e.KeyChar == (char)13) SaveButton1_Click(sender, e);
+            if (e.KeyChar == (char)Keys.Enter) SaveButton1_Click(sender, e);
             if (!Char.IsDigit(number) && !Char.IsControl(number))
             {
                 e.Handled = true;
