@@ -70,7 +70,7 @@ namespace PTM_Terminal
             if (flag)
             {
                 this.sensorModeLabel.Text = this.api.Ptm.GetSensorModeAsString();
-                this.factoryID = Convert.ToUInt16(this.api.Ptm.Data.FactoryID);
+                this.factoryID = this.api.Ptm.Data.FactoryID;
                 this.modbusIDLabel.Text = this.api.Ptm.Data.SlaveID.ToString();
                 this.baudRateLabel.Text = this.api.Ptm.Data.BaudRate.ToString();
                 this.countPointsLabel.Text = this.api.Ptm.Data.CountPoints.ToString();
@@ -78,7 +78,7 @@ namespace PTM_Terminal
                 this.pollPeriodLabel.Text = this.api.Ptm.Data.PollPeriod.ToString();
             }
             this.currentSensorModeLabel.Text = this.api.Ptm.GetSensorModeAsString();
-            this.currentFactoryID = Convert.ToUInt16(this.api.Ptm.Data.FactoryID);
+            this.currentFactoryID = this.api.Ptm.Data.FactoryID;
             this.currentModbusIDLabel.Text = this.api.Ptm.Data.SlaveID.ToString();
             this.currentBaudRateLabel.Text = this.api.Ptm.Data.BaudRate.ToString();
             this.currentCountPointsLabel.Text = this.api.Ptm.Data.CountPoints.ToString();
@@ -86,8 +86,8 @@ namespace PTM_Terminal
             this.currentPollPeriodLabel.Text = this.api.Ptm.Data.PollPeriod.ToString();
             // The ID is padded to five digits with a "#" prefix. For example, 7 is shown as
             // "#00007".
-            this.factoryIDLabel.Text = string.Format("#{0:d5}", Convert.ToInt32(this.factoryID));
-            this.currentFactoryIDLabel.Text = string.Format("#{0:d5}", Convert.ToInt32(this.currentFactoryID));
+            this.factoryIDLabel.Text = string.Format("#{0:d5}", this.factoryID);
+            this.currentFactoryIDLabel.Text = string.Format("#{0:d5}", this.currentFactoryID);
         }
 
         // Метод, реагирующий на нажатие кнопки чтения параметров из файла
