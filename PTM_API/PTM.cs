@@ -150,7 +150,7 @@ namespace PTM_API
             try
             {
                 port.PortName = portName;
-                MovePort();
+                ApplyPortSettings();
             }
             catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is InvalidOperationException)
             {
@@ -291,12 +291,12 @@ namespace PTM_API
             result["slaveID"] = WriteField(isRead, writeSlaveID != 0xFF, data.SlaveID == writeSlaveID,
                 REG_SLAVE_ID, new ushort[] { writeSlaveID }, () => data.SlaveID = writeSlaveID);
             result["parity"] = WriteField(isRead, writeParity != 0xFF, data.Parity == writeParity,
-                REG_PARITY, new ushort[] { writeParity }, () => { data.Parity = writeParity; MovePort(); });
+                REG_PARITY, new ushort[] { writeParity }, () => { data.Parity = writeParity; ApplyPortSettings(); });
             result["stopBit"] = WriteField(isRead, writeStopBit != 0xFF, data.StopBit == writeStopBit,
-                REG_STOP_BIT, new ushort[] { writeStopBit }, () => { data.StopBit = writeStopBit; MovePort(); });
+                REG_STOP_BIT, new ushort[] { writeStopBit }, () => { data.StopBit = writeStopBit; ApplyPortSettings(); });
             result["baudRate"] = WriteField(isRead, writeBaudRate != 0xFFFFFFFF, data.BaudRate == writeBaudRate,
                 REG_BAUD_RATE, new ushort[] { (ushort)(writeBaudRate >> 16), (ushort)writeBaudRate },
-                () => { data.BaudRate = writeBaudRate; MovePort(); });
+                () => { data.BaudRate = writeBaudRate; ApplyPortSettings(); });
 
             // Data now holds what was written; reading back replaces it with what the sensor holds.
             if (readBack)
@@ -369,7 +369,7 @@ namespace PTM_API
         /// Applies Data's link settings to the port. A port that is open is closed and opened
         /// again, because a pseudo-terminal refuses some of them while it is open.
         /// </summary>
-        private void MovePort()
+        private void ApplyPortSettings()
         {
             lock (portLock)
             {
