@@ -71,7 +71,7 @@ namespace PTM_Terminal
 
         /// <summary>
         /// Writes in two steps: ID, parity and stop bits first, then the speed. Each value of 0xff,
-        /// 0xffff, 0xffffffff appears to mark a field as left unchanged. The speed goes last, so
+        /// 0xffff, 0xffffffff marks a field as left unchanged. The speed goes last, so
         /// the first write still reaches the sensor at the old speed.
         /// </summary>
         private void SaveButton1_Click(object sender, EventArgs e)
