@@ -151,16 +151,16 @@ namespace PTM_API
             }
         }
 
-        private string decriptor;
+        private string descriptor;
         public string Descriptor
         {
             get
             {
-                return this.decriptor;
+                return this.descriptor;
             }
             set
             {
-                this.decriptor = value;
+                this.descriptor = value;
             }
         }
 
@@ -434,7 +434,7 @@ namespace PTM_API
             quaternaryVar = -1000;
             message = "";
             tag = "";
-            decriptor = "";
+            descriptor = "";
             date = DateTime.MinValue;
             lowerTransducerLimit = -1000;
             upperTransducerLimit = -1000;
@@ -467,7 +467,7 @@ namespace PTM_API
             dataDest.quaternaryVar = dataSrc.quaternaryVar;
             dataDest.message = dataSrc.message;
             dataDest.tag = dataSrc.tag;
-            dataDest.decriptor = dataSrc.decriptor;
+            dataDest.descriptor = dataSrc.descriptor;
             dataDest.date = dataSrc.date;
             dataDest.lowerTransducerLimit = dataSrc.lowerTransducerLimit;
             dataDest.upperTransducerLimit = dataSrc.upperTransducerLimit;
